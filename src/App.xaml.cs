@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace VellaRex
+{
+    public partial class App : Application
+    {
+    }
+}
